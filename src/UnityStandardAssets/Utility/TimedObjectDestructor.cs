@@ -1,0 +1,28 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Utility
+{
+    public class TimedObjectDestructor : MonoBehaviour
+    {
+        [SerializeField] private bool m_DetachChildren;
+        [SerializeField] private float m_TimeOut = 1.0f;
+
+
+        private void Awake()
+        {
+            // Destroys the whole object m_TimeOut seconds after Awake; Invoke uses scaled time, so
+            // a zero timescale delays it.
+            Invoke("DestroyNow", m_TimeOut);
+        }
+
+
+        private void DestroyNow()
+        {
+            if (m_DetachChildren) {
+                // Detaching first lets the children outlive this object.
+                transform.DetachChildren();
+            }
+            DestroyObject(gameObject);
+        }
+    }
+}
