@@ -11,7 +11,7 @@ public class ButtonsCode : MonoBehaviour
     public GameObject Sound_ON_ICON, Sound_OFF_ICON, InternetAvaliability;
     private bool Check_Sound;
     /// <summary>
-    /// Starts at 0 on each Start, so the first toggle press always mutes, whatever was saved.
+    /// Starts from the saved "Sound" on each Start, so the first toggle press flips what was saved.
     /// </summary>
     private int count;
     public AudioClip Click;
@@ -21,7 +21,7 @@ public class ButtonsCode : MonoBehaviour
         // shows.
         admob.Admob.Instance().removeBanner("Medium");
         admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner,admob.AdPosition.TOP_LEFT, 0, "defaultBanner");
-        count = 0;
+        count = PlayerPrefs.GetInt("Sound");
         Check_Sound = true;
         Check_MainMenu = true;
         Check_Levels = true;
@@ -86,7 +86,7 @@ public class ButtonsCode : MonoBehaviour
             Sound_OFF_ICON.SetActive(false);
             PlayerPrefs.SetInt("Sound", 0);
             AudioListener.pause = false;
-            count = 0;
+            count = PlayerPrefs.GetInt("Sound");
         }
     }
     public void Back_Internet()
