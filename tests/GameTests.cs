@@ -317,16 +317,21 @@ public class GameTests
         Assert.True(Host.Quit);
     }
 
+    static string ControlSet()
+    {
+        return string.Join(",", new[] { "Buttons", "SteeringWheel", "Tilt" }.Where(set => On("Canvas/ControlPannel/" + set)));
+    }
+
     [Fact]
     public void EachControlModeShowsItsSetAndSetsTheSteering()
     {
         Level(1);
-        Assert.Equal("SteeringWheel", string.Join(",", new[] { "Buttons", "SteeringWheel", "Tilt" }.Where(s => On("Canvas/ControlPannel/" + s))));
+        Assert.Equal("SteeringWheel", ControlSet());
         foreach ((string mode, string set, bool accelerometer, bool wheel) in new[] {
             ("SetTilt", "Tilt", true, false), ("SetAcceleorometer", "Buttons", false, false), ("SetSteering", "SteeringWheel", false, true) })
         {
             Run("tap Control." + mode, "wait 0.05");
-            Assert.Equal(set, string.Join(",", new[] { "Buttons", "SteeringWheel", "Tilt" }.Where(s => On("Canvas/ControlPannel/" + s))));
+            Assert.Equal(set, ControlSet());
             Assert.Equal((accelerometer, wheel), (RCC_Settings.Instance.useAccelerometerForSteering, RCC_Settings.instance.useSteeringWheelForSteering));
         }
     }
@@ -389,8 +394,7 @@ public class GameTests
     {
         Level(1);
         Run("tap Control.SetTilt", "wait 0.05", "tap ButtonsCode.Restart", "wait 5");
-        Assert.True(On("Canvas/ControlPannel/Tilt"));
-        Assert.False(On("Canvas/ControlPannel/SteeringWheel"));
+        Assert.Equal("Tilt", ControlSet());
         Assert.True(RCC_Settings.Instance.useAccelerometerForSteering);
     }
 
