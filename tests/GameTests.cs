@@ -90,8 +90,7 @@ public class GameTests
     [Fact]
     public void TheIntroGivesWayToControlsAndTimer()
     {
-        Menu();
-        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level2", "wait 1.05");
+        Level(2, "1.05");
         Assert.True(On("Level2/Start_Pannel") && On("Level2/Next") && On("Level2/StartPoint"));
         Assert.False(On("Canvas/ControlPannel") || On("Level2/Time_Pannel"));
         string shown = Run("wait 3.05");
@@ -158,8 +157,7 @@ public class GameTests
     [Fact]
     public void AnAICarShowsThenDrivesAfterItsTime()
     {
-        Menu();
-        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level1", "wait 1.05");
+        Level(1, "1.05");
         Assert.True(On("Level1/EnemyCar") && On("Level1/EnemyCar2"));
         Assert.False(Enabled<RCC_AICarController>("Level1/EnemyCar"));
         Run("wait 3.05");
@@ -366,8 +364,7 @@ public class GameTests
     [Fact]
     public void TheTimedEffectGoesAndLeavesItsDetachedChild()
     {
-        Menu();
-        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level1", "wait 1.05");
+        Level(1, "1.05");
         Assert.True(On("Level1/Effect/Smoke"));
         Run("wait 1.05");
         Assert.Null(Get("Level1/Effect"));
@@ -377,8 +374,8 @@ public class GameTests
     [Fact]
     public void FrozenTimeHoldsTheCountdownAndTheIntro()
     {
-        Menu();
-        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level1", "wait 1.05", "tap ButtonsCode.Pause", "wait 5");
+        Level(1, "1.05");
+        Run("tap ButtonsCode.Pause", "wait 5");
         Assert.True(On("Level1/Start_Pannel"));
         Assert.False(On("Level1/Time_Pannel"));
         Run("tap ButtonsCode.Resume", "wait 5", "tap ButtonsCode.Pause");

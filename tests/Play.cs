@@ -54,12 +54,13 @@ static class Play
     }
 
     /// <summary>
-    /// Level n from the level panel, five seconds in: its intro over and the race on.
+    /// Level n from the level panel, the wait in seconds after the pick; by five its intro is over and
+    /// the race on.
     /// </summary>
-    public static void Level(int n)
+    public static void Level(int n, string wait = "5")
     {
         Menu();
-        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level" + n, "wait 5");
+        Run("tap ButtonsCode.Play", "wait 2", "tap SelectLevel.Level" + n, "wait " + wait);
     }
 
     /// <summary>
