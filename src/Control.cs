@@ -19,7 +19,7 @@ public class Control : MonoBehaviour {
 			CB [2].SetActive (false);
 			CB [1].SetActive (true);
 			RCC_Settings.Instance.useAccelerometerForSteering = false;
-			RCC_Settings.instance.useSteeringWheelForSteering = true;
+			RCC_Settings.Instance.useSteeringWheelForSteering = true;
 			}
 	}
 	public void SetSteering(){
@@ -67,8 +67,8 @@ public class Control : MonoBehaviour {
 			}
 
 			if (PlayerPrefs.GetInt ("Control2") == 1) {
-				RCC_Settings.instance.useAccelerometerForSteering = true;
-				RCC_Settings.instance.useSteeringWheelForSteering = false;
+				RCC_Settings.Instance.useAccelerometerForSteering = true;
+				RCC_Settings.Instance.useSteeringWheelForSteering = false;
 				CB [1].SetActive (false);
 				CB [2].SetActive (true);
 				CB [0].SetActive (false);
@@ -81,8 +81,8 @@ public class Control : MonoBehaviour {
 				CB [0].SetActive (true);
 				CB [1].SetActive (false);
 				CB [2].SetActive (false);
-				RCC_Settings.instance.useAccelerometerForSteering = false;
-				RCC_Settings.instance.useSteeringWheelForSteering = false;
+				RCC_Settings.Instance.useAccelerometerForSteering = false;
+				RCC_Settings.Instance.useSteeringWheelForSteering = false;
 				Time.timeScale = 1;
 				Control_Change = false;
 			}

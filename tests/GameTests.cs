@@ -330,7 +330,7 @@ public class GameTests
         {
             Run("tap Control." + mode, "wait 0.05");
             Assert.Equal(set, ControlSet());
-            Assert.Equal((accelerometer, wheel), (RCC_Settings.Instance.useAccelerometerForSteering, RCC_Settings.instance.useSteeringWheelForSteering));
+            Assert.Equal((accelerometer, wheel), (RCC_Settings.Instance.useAccelerometerForSteering, RCC_Settings.Instance.useSteeringWheelForSteering));
         }
     }
 

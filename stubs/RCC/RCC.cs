@@ -5,10 +5,7 @@ using UnityEngine;
 
 public class RCC_Settings
 {
-    /// <summary>
-    /// Instance and instance are the same settings object, there from the first use of either.
-    /// </summary>
-    public static RCC_Settings instance = new RCC_Settings();
+    static RCC_Settings instance = new RCC_Settings();
     public static RCC_Settings Instance { get { return instance; } }
     public bool useAccelerometerForSteering;
     public bool useSteeringWheelForSteering;
