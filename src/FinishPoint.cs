@@ -24,11 +24,11 @@ public class FinishPoint : MonoBehaviour {
 	}
 
 	void T1(){
-        string str = "level_complete_V18";
-        Dictionary<string, object> param = new Dictionary<string, object>();
         // level_index comes from "CLevel", which MainMenu resets to 0.
-        param.Add("level_index", PlayerPrefs.GetInt("CLevel"));
-        Analytics.CustomEvent(str, param);
+        Analytics.CustomEvent("level_complete_V18", new Dictionary<string, object>
+            {
+                {"level_index", PlayerPrefs.GetInt("CLevel")},
+            });
         ControlPannel.SetActive (false);
 		YouWin.SetActive (true);
 		// In scaled time, the car freezes at 0.5 s and the ads and complete panel come at 4 s.
