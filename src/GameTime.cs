@@ -16,11 +16,11 @@ public class GameTime : MonoBehaviour
     public int Seconds = 5; //initial time in seconds
     public bool showgui = false;
 
-    bool CheckSound;
+    bool CheckGameOver;
     bool OnlyOnce;
     void Start()
     {
-        CheckSound = true;
+        CheckGameOver = true;
         OnlyOnce = true;
         Unity_Ad = true;
         Time.timeScale = 1;
@@ -35,13 +35,13 @@ public class GameTime : MonoBehaviour
         {
             // The text is formatted before the decrement, so it shows the value from before this
             // tick.
-            DisplayTime.text = formateTime();//display
+            DisplayTime.text = FormatTime();//display
             Seconds--;
             at = 0;
         }
 
         //gameover
-        if (Seconds == -2 && CheckSound)
+        if (Seconds == -2 && CheckGameOver)
         {
             AudioListener.pause = true;
             if (UnityEngine.Advertisements.Advertisement.IsReady())
@@ -57,10 +57,10 @@ public class GameTime : MonoBehaviour
             admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "Medium");
             Time.timeScale = 0;
             GameOver.SetActive(true);
-            CheckSound = false;
+            CheckGameOver = false;
         }
     }
-    string formateTime()
+    string FormatTime()
     {
         int minutes = Seconds / 60;
         int seconds = Seconds % 60;
